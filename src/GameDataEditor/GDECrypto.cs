@@ -1,0 +1,56 @@
+using System;
+using System.Text;
+using System.IO;
+using System.Security.Cryptography;
+using UnityEngine;
+namespace GameDataEditor
+{
+	[System.SerializableAttribute]
+	public class GDECrypto
+	{
+		public const int KEY_LENGTH = 256;
+		public byte[] Salt;
+		public byte[] IV;
+		public string Pass;
+
+		public GDECrypto()
+		{
+		}
+
+		public string Decrypt(byte[] cipherTextBytes)
+		{
+			string text = string.Empty;
+			try
+			{
+				Rfc2898DeriveBytes rfc2898DeriveBytes = new Rfc2898DeriveBytes(this.Pass, this.Salt);
+				// 32 bytes is 256 bits, matching KEY_LENGTH, which counts bits rather than bytes.
+				byte[] bytes = rfc2898DeriveBytes.GetBytes(32);
+				// Padding makes the plaintext shorter than the ciphertext, so a buffer of
+				// ciphertext length always fits it, and the read count trims it.
+				byte[] array = new byte[cipherTextBytes.Length];
+				using (RijndaelManaged rijndaelManaged = new RijndaelManaged())
+				{
+					rijndaelManaged.Mode = CipherMode.CBC;
+					using (ICryptoTransform cryptoTransform = rijndaelManaged.CreateDecryptor(bytes, this.IV))
+					{
+						using (MemoryStream memoryStream = new MemoryStream(cipherTextBytes))
+						{
+							using (CryptoStream cryptoStream = new CryptoStream(memoryStream, cryptoTransform, CryptoStreamMode.Read))
+							{
+								int count = cryptoStream.Read(array, 0, array.Length);
+								text = Encoding.UTF8.GetString(array, 0, count);
+							}
+						}
+					}
+				}
+			}
+			catch(Exception e)
+			{
+				Debug.LogException(e);
+			}
+			// Any failure yields an empty string, which callers cannot tell apart from empty data.
+			return text;
+		}
+	}
+
+}
