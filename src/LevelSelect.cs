@@ -24,7 +24,7 @@ public class LevelSelect : GameWindowInterface
 
 	public UITween WindowAnim;
 	public string tableName = "LevelData";
-	public string containKeys = "School";
+	public string containKeys = "school";
 
 	public Image pageHintImage;
 	public float offectx = 10;

@@ -26,7 +26,8 @@ namespace GameDataEditor
 				// 32 bytes is 256 bits, matching KEY_LENGTH, which counts bits rather than bytes.
 				byte[] bytes = rfc2898DeriveBytes.GetBytes(32);
 				// Padding makes the plaintext shorter than the ciphertext, so a buffer of
-				// ciphertext length always fits it, and the read count trims it.
+				// ciphertext length always fits it. One Read may return a single block, so
+				// reads repeat until the stream ends and the total count trims the buffer.
 				byte[] array = new byte[cipherTextBytes.Length];
 				using (RijndaelManaged rijndaelManaged = new RijndaelManaged())
 				{
@@ -37,7 +38,9 @@ namespace GameDataEditor
 						{
 							using (CryptoStream cryptoStream = new CryptoStream(memoryStream, cryptoTransform, CryptoStreamMode.Read))
 							{
-								int count = cryptoStream.Read(array, 0, array.Length);
+								int count = 0, read;
+								while ((read = cryptoStream.Read(array, count, array.Length - count)) > 0)
+									count += read;
 								text = Encoding.UTF8.GetString(array, 0, count);
 							}
 						}
