@@ -260,6 +260,7 @@ public static partial class Host
         item.button = item.gameObject.AddComponent<Image>();
         item.gameObject.AddComponent<Button>().onClick.AddListener(() => item.OnClick(true));
         item.SelectImage = Add<Image>("Selected", item.transform);
+        item.SelectImage.enabled = false;
         item.paintColor = Add<Image>("Swatch", item.transform);
         item.carlock = Add<Image>("Lock", item.transform);
         item.needmoney = Label("Price", item.transform);
