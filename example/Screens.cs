@@ -172,6 +172,7 @@ public static partial class Host
         select.isThirdMode = third;
         select.window = GameWindow.LevelSelect;
         select.WindowAnim = Tween<UITween_OldVersion.UITween>("LevelWindow", t);
+        select.WindowAnim.state = UITween_OldVersion.UITween.State.Shown;
         select.maker = Add<LevelListMaker>("Levels", t);
         select.maker.countPerPage = 6;
         select.maker.parent = select.maker.transform;

@@ -55,6 +55,7 @@ namespace GameDataEditor
             _freeRunModeCar = GDEDataManager.GetString(_key + "_" + freeRunModeCarKey, _freeRunModeCar);
             _thirdModeCar = GDEDataManager.GetString(_key + "_" + thirdModeCarKey, _thirdModeCar);
             _normalModeCar = GDEDataManager.GetString(_key + "_" + normalModeCarKey, _normalModeCar);
+            _ThirdModeIsUlock = GDEDataManager.GetBool(_key + "_" + ThirdModeIsUlockKey, _ThirdModeIsUlock);
             _money = GDEDataManager.GetInt(_key + "_" + moneyKey, _money);
             _nowlevel = GDEDataManager.GetInt(_key + "_" + nowlevelKey, _nowlevel);
             _schoolLevel = GDEDataManager.GetInt(_key + "_" + schoolLevelKey, _schoolLevel);
