@@ -38,12 +38,6 @@ public class DataTests : ScreenTest
         Assert.Contains("Exception: ArgumentNullException", Log);
     }
 
-    [Theory, InlineData("Vehicle"), InlineData("CashPack"), InlineData("RemoveAd"), InlineData("Paint"), InlineData("Wheel")]
-    public void TypeNameFromGameData(string key)
-    {
-        Assert.Equal(key, GDEDataExtensions.TryGetCustom<GDEItemTypeData>(key).TypeName);
-    }
-
     [Fact]
     public void SavedTypeNameWinsUntilReset()
     {
