@@ -31,23 +31,20 @@ namespace UnityEngine
         public override string ToString() { return name; }
 
         public static Object Instantiate(Object original) { return Instantiate<Object>(original); }
-        public static T Instantiate<T>(T original, Transform parent) where T : Object
-        {
-            T copy = Instantiate(original);
-            GameObjectOf(copy).transform.SetParent(parent);
-            return copy;
-        }
+
+        public static T Instantiate<T>(T original) where T : Object { return Instantiate(original, null); }
 
         /// <summary>
-        /// Copies the whole hierarchy: references into it point at the copies, lists and arrays are copied, and
-        /// event listeners on components inside it are re-pointed, as Unity copies a prefab.
+        /// Copies the whole hierarchy under parent: references into it point at the copies, lists and arrays are
+        /// copied, and event listeners on components inside it are re-pointed, as Unity copies a prefab.
         /// </summary>
-        public static T Instantiate<T>(T original) where T : Object
+        public static T Instantiate<T>(T original, Transform parent) where T : Object
         {
             var map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
             GameObject root = GameObjectOf(original).CloneTree(map);
             foreach (var copy in new List<object>(map.Values)) Remap(copy, map);
-            root.transform.parentT = null;
+            root.transform.parentT = parent;
+            if (parent != null) parent.children.Add(root.transform);
             root.name = GameObjectOf(original).name + "(Clone)";
             if (root.activeInHierarchy) root.Activate(true);
             return (T)map[original];
