@@ -208,15 +208,6 @@ namespace UnityEngine
             return default(T);
         }
 
-        public T GetComponentInChildren<T>()
-        {
-            T found = GetComponent<T>();
-            if (found != null) return found;
-            foreach (var child in transform.children)
-                if (child.gameObject.activeInHierarchy && (found = child.gameObject.GetComponentInChildren<T>()) != null) return found;
-            return default(T);
-        }
-
         /// <summary>
         /// Calls the method of that name on every script of this object, passing value when it takes one.
         /// </summary>
@@ -313,7 +304,6 @@ namespace UnityEngine
             if (was != gameObject.activeInHierarchy) gameObject.Activate(!was);
         }
 
-        public int GetSiblingIndex() { return parentT == null ? 0 : parentT.children.IndexOf(this); }
         public void SetSiblingIndex(int index)
         {
             if (parentT == null) return;
