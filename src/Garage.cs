@@ -86,7 +86,7 @@ public class Garage : SDKComponent {
         DOVirtual.DelayedCall(3f, ()=>{
             claimTips.SetActive(false);
             claimButton.gameObject.SetActive(true);
-        }).SetId("claimbuttonclose");
+        }).SetId("claimbuttonclose").SetLink(gameObject);
     }
     public enum GarageState {
         Vehicle,
@@ -160,11 +160,12 @@ public class Garage : SDKComponent {
         DOVirtual.DelayedCall (2f, () => {
             if (DailyBonusControl.TodayIsFirstEnterGame ())
                 FindObjectOfType<TopBarW> ().OnDailyClick ();
-        });
-        // The car scroller jumps to nowCar one second after Start rather than in this frame.
+        }).SetLink (gameObject);
+        // The car scroller jumps to nowCar one second after Start rather than in this frame. Both
+        // delayed calls die with the garage, so leaving it early neither spends the day nor jumps.
         DOVirtual.DelayedCall (1f, () => {
             CarControl.JumpTo (nowCar);
-        });
+        }).SetLink (gameObject);
         CheckCarSurface ();
     }
     [ContextMenu ("Garege_CarTip1")]
@@ -213,14 +214,16 @@ public class Garage : SDKComponent {
         }
     }
     /// <summary>
-    /// Called when the car scroller settles on index i. The paint and wheel lists are refreshed
-    /// because they belong to the newly selected car.
+    /// Called when the car scroller settles on index i. The car cells are redrawn for the cleared
+    /// new-car flag, and the paint and wheel lists reloaded because they belong to the newly
+    /// selected car.
     /// </summary>
     public void BuyCarDragEnd (int i) {
         nowCar = i;
         if (clearNewCarFlagInClick)
             GetNowCar ().showNewCarFlag = false;
         
+        CarControl.FreshView ();
         paintItemControl.FreshView (true);
         wheelControl.FreshView (true);
         FreashPage ();
@@ -286,27 +289,27 @@ public class Garage : SDKComponent {
     }
 
     /// <summary>
-    /// Taps on the paint already shown are ignored, so the sound is not replayed. temppaint is
-    /// updated only for unlocked paints, so it keeps the last owned choice for CheckCarSurface to
-    /// revert to.
+    /// Taps on the paint already shown do not replay the sound. temppaint follows every unlocked
+    /// paint posted, one unlocked while previewed included, so it keeps the last owned choice for
+    /// CheckCarSurface to revert to.
     /// </summary>
     void ChangeColor (NotificationCenter.Notification note) {
+        if (((CarItemsView)note.sender)._data.isunlock)
+            GetNowCar ().temppaint = ((CarItemsView)note.sender)._data;
         if (GetNowCar ().nowpaint != ((CarItemsView)note.sender)._data) {
             MasterAudio.PlaySound ("Paint");
 
-            if (((CarItemsView)note.sender)._data.isunlock)
-                GetNowCar ().temppaint = ((CarItemsView)note.sender)._data;
             GetNowCar ().nowpaint = ((CarItemsView)note.sender)._data;
             NotificationCenter.DefaultCenter.PostNotification(this, "FreashPartyBusSurface");
         }
     }
 
     void ChangeWheel (NotificationCenter.Notification note) {
+        if (((CarItemsView)note.sender)._data.isunlock)
+            GetNowCar ().tempwheel = ((CarItemsView)note.sender)._data;
         if (GetNowCar ().nowwheel != ((CarItemsView)note.sender)._data) {
             MasterAudio.PlaySound ("WheelUpdate");
 
-            if (((CarItemsView)note.sender)._data.isunlock)
-                GetNowCar ().tempwheel = ((CarItemsView)note.sender)._data;
             GetNowCar ().nowwheel = ((CarItemsView)note.sender)._data;
             NotificationCenter.DefaultCenter.PostNotification(this, "FreashPartyBusSurface");
         }

@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Opens the panel that holds the level select.
+/// Opens the panel that holds the level select, and the level select window in it, which its
+/// Back may have closed.
 /// </summary>
 public class LevelAndScenePanelControl : MonoBehaviour {
     public static LevelAndScenePanelControl instance;
@@ -13,5 +14,6 @@ public class LevelAndScenePanelControl : MonoBehaviour {
 
     public void Show() {
         panel.SetActive(true);
+        GameWindowInterface.OpenWindow(GameWindow.LevelSelect, false);
     }
 }

@@ -198,11 +198,17 @@ public class LevelSelect : GameWindowInterface
 
 	void Update()
 	{
-		// The arrows are refreshed only when the page index changes, not every frame.
+		// The arrows, and the page hint dots once made, are refreshed only when the page index
+		// changes, not every frame.
 		if (nowPageIndex != Page.nowPage)
 		{
 			nowPageIndex = Page.nowPage;
 			FreshPageState();
+			for (int i = 0; i < pagelist.Count; i++)
+			{
+				pagelist[i].sprite = i == nowPageIndex ? pageActivateSprite : pageNoActivateSprite;
+				pagelist[i].SetNativeSize();
+			}
 		}
 	}
 

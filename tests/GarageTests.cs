@@ -68,8 +68,14 @@ public class GarageTests : ScreenTest
         Assert.Equal(47 / 60f, Fill("Handling/Full"), 3);
         Assert.Equal(0.2f, Fill("Level/Present"), 3);
         Assert.False(Car("car2").showNewCarFlag);
+        Assert.False(Shown("Cars/Cell_7_1/NewCar"));
         Assert.Equal(Item("car2_Paint1").paintcolor, Get<Image>("Paints/Cell_0_0/Icon").color);
         Assert.Equal("Icon/car2_Wheel2", Get<Image>("Wheels/Cell_1_1/Icon").sprite.name);
+        Tap("Cars/Cell_5_5", 0.25f);
+        Tap("Cars/Cell_3_3", 0.25f);
+        Tap("Cars/Cell_1_1", 0.25f);
+        Assert.Equal("Cell_1_1", G.CarControl.scroller.activeCellViews[2].name);
+        Assert.Equal("ShowBus/car2(Clone)", Model);
     }
 
     [Fact]
@@ -176,6 +182,7 @@ public class GarageTests : ScreenTest
         Assert.Equal(900, U.money);
         Assert.True(Item("car1_Paint2").isunlock);
         Assert.False(Shown("UnlockOffer") || Shown("Paints/Cell_6_1/Lock"));
+        Tap("Paints/Cell_7_2");
         Tap("Play");
         Assert.Equal("car1_Paint2", Car("car1").nowpaint.Key);
     }
@@ -195,6 +202,7 @@ public class GarageTests : ScreenTest
         Tap("OfferWatchAd");
         Assert.True(Item("car1_Wheel2").isunlock);
         Assert.False(Shown("UnlockOffer"));
+        Tap("Wheels/Cell_7_2");
         Tap("Play");
         Assert.Equal("car1_Wheel2", Car("car1").nowwheel.Key);
     }
@@ -268,7 +276,12 @@ public class GarageTests : ScreenTest
         Assert.Equal("car3", U.nowcar);
         Assert.Equal("car3", U.normalModeCar);
         Assert.True(Shown("LevelPanel"));
+        Tap("LevelSelect/Back", 0.4f);
+        Assert.False(Shown("LevelSelect"));
+        Tap("Play");
+        Assert.True(Shown("LevelSelect"));
         Open(M.free);
+        Assert.Equal("ShowBus/car1(Clone)", Model);
         Tap("Cars/Cell_6_0", 0.25f);
         Tap("Play");
         Assert.Equal("car1", U.nowcar);
@@ -280,6 +293,11 @@ public class GarageTests : ScreenTest
     [Fact]
     public void G11_DailyBonusTwoSecondsAfterFirstEntry()
     {
+        Host.Load("Garage");
+        EngineLoop.Run(0.5f);
+        Host.Load("Shop");
+        EngineLoop.Run(2);
+        Assert.False(Shown("Cell_6_0"));
         Open();
         EngineLoop.Run(0.8f);
         Assert.DoesNotContain("DailyPanel", Log);
@@ -312,6 +330,7 @@ public class GarageTests : ScreenTest
     [Fact]
     public void G13_PurchaseRewardRefreshesListAndPage()
     {
+        U.freeRunModeCar = "car2";
         Open(M.free);
         Assert.True(Shown("Cars/Cell_7_1/Lock"));
         FirstPurchaseControl.RewardItem(G, GDEDataExtensions.TryGetCustom<GDEUnLockItemData>("carUnlock2"));

@@ -19,6 +19,8 @@ public class LevelSelectTests : ScreenTest
     [Fact]
     public void OpensWithLevelsOfMode()
     {
+        GameDataEditor.GDEDataManager.SetBool("schoollevel5_isunlock", true);
+        GameDataEditor.GDEDataManager.SetInt("schoollevel5_nowStars", 2);
         Host.Load("LevelSelect");
         var select = Get<LevelSelect>("LevelSelect");
         Assert.Equal(2, select.pageSelect.maxPage);
@@ -31,6 +33,8 @@ public class LevelSelectTests : ScreenTest
         Assert.True(Icon(4).islock);
         Assert.Equal(Vector3.zero, Icon(4).star.transform.localScale);
         Assert.True(Icon(4).lockimage.enabled);
+        Assert.False(Icon(5).islock);
+        Assert.Equal(Color.white, Icon(5).stars[1].color);
         Arrows(false, true);
     }
 
@@ -113,6 +117,8 @@ public class LevelSelectTests : ScreenTest
         Assert.Equal("PageOn", dots[1].sprite.name);
         Assert.Null(dots[0].sprite);
         Assert.Null(dots[2].sprite);
+        Host.Tap("PrevPage");
+        Assert.Equal(new[] { "PageOn", "PageOff", "PageOff" }, System.Array.ConvertAll(dots, d => d.sprite.name));
     }
 
     [Fact]

@@ -25,10 +25,12 @@ namespace GameDataEditor
             LoadFromSavedData(dataKey);
         }
 
-        // These menus change no level, so nothing is saved.
+        // The game scene saves a level's opening and stars; these menus only read them back.
         public override void LoadFromSavedData(string dataKey)
         {
             _key = dataKey;
+            _isunlock = GDEDataManager.GetBool(_key + "_" + isunlockKey, _isunlock);
+            _nowStars = GDEDataManager.GetInt(_key + "_" + nowStarsKey, _nowStars);
         }
 
         public bool isunlock { get { return _isunlock; } }

@@ -1,4 +1,4 @@
-// Stand-in for DOTween (outside code): only delayed calls, run by the engine stand-in's frame loop when due.
+// Stand-in for DOTween (outside code): only delayed calls, with ids and links, run by the engine stand-in's frame loop when due.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -11,11 +11,16 @@ namespace DG.Tweening
         internal float dueTime;
         internal TweenCallback callback;
         internal object id;
+        internal GameObject link;
     }
 
     public static class TweenSettingsExtensions
     {
         public static T SetId<T>(this T t, object id) where T : Tween { t.id = id; return t; }
+        /// <summary>
+        /// The tween dies with gameObject: once that is destroyed, its call never runs.
+        /// </summary>
+        public static T SetLink<T>(this T t, GameObject gameObject) where T : Tween { t.link = gameObject; return t; }
     }
 
     public static class DOVirtual
@@ -43,7 +48,7 @@ namespace DG.Tweening
             while ((due = tweens.Find(t => t.dueTime <= Time.time + 0.0001f)) != null)
             {
                 tweens.Remove(due);
-                due.callback();
+                if ((object)due.link == null || due.link != null) due.callback();
             }
         }
     }

@@ -1,5 +1,6 @@
 // Stand-in for the EnhancedScroller list control (outside code; this project changed it): it shows a
-// window of visibleCount consecutive cells from its delegate instead of a scrolling viewport.
+// window of visibleCount consecutive cells from its delegate instead of a scrolling viewport. The list
+// loops, so the window goes on from the last cell to the first.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -28,7 +29,7 @@ namespace EnhancedUI.EnhancedScroller
         public int NumberOfCells { get { return Delegate.GetNumberOfCells(this); } }
 
         /// <summary>
-        /// Recycles the shown cells and asks the delegate for the window again, kept inside the cell count.
+        /// Recycles the shown cells and asks the delegate for the window again, wrapped into the cell count.
         /// </summary>
         public void ReloadData()
         {
@@ -40,11 +41,12 @@ namespace EnhancedUI.EnhancedScroller
             }
             activeCellViews.Clear();
             int count = NumberOfCells;
-            _startIndex = Mathf.Clamp(_startIndex, 0, Mathf.Max(0, count - visibleCount));
-            for (int i = _startIndex; i < Mathf.Min(count, _startIndex + visibleCount); i++)
+            _startIndex = count > 0 ? (_startIndex % count + count) % count : 0;
+            for (int i = 0; i < Mathf.Min(count, visibleCount); i++)
             {
-                var cell = Delegate.GetCellView(this, i, activeCellViews.Count);
-                cell.dataIndex = i;
+                int dataIndex = (_startIndex + i) % count;
+                var cell = Delegate.GetCellView(this, dataIndex, activeCellViews.Count);
+                cell.dataIndex = dataIndex;
                 cell.active = true;
                 cell.parentEnhancedScroller = this;
                 cell.transform.SetAsLastSibling();

@@ -25,8 +25,8 @@ namespace UnityEngine.Events
             copy.calls = new List<Delegate>();
             foreach (var d in calls)
             {
-                object target = d.Target;
-                if (target is Object) map.TryGetValue(d.Target, out target);
+                object target = d.Target, copied;
+                if (target is Object) { if (map.TryGetValue(target, out copied)) target = copied; }
                 else if (target != null && target.GetType().IsDefined(typeof(CompilerGeneratedAttribute), false))
                     target = Object.CloneClosure(target, map);
                 copy.calls.Add(target == d.Target ? d : Delegate.CreateDelegate(d.GetType(), target, d.Method));

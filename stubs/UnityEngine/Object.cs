@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine (not rebuilt): the objects, components and lifecycle that the scripts use, so
-// they run on .NET. Objects live in one scene list; EngineLoop (EngineLoop.cs) plays the engine's frame loop.
+// they run on .NET. Objects live in one scene list; EngineLoop (Loop.cs) plays the engine's frame loop.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -86,8 +86,8 @@ namespace UnityEngine
             }
             if (v is IList && v.GetType().IsGenericType)
             {
-                var list = (IList)Activator.CreateInstance(v.GetType(), v);
-                for (int i = 0; i < list.Count; i++) if (list[i] is Object) list[i] = RemapValue(list[i], map);
+                var list = (IList)Activator.CreateInstance(v.GetType());
+                foreach (var e in (IList)v) list.Add(e is Object ? RemapValue(e, map) : e);
                 return list;
             }
             return v;
