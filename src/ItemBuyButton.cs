@@ -29,8 +29,9 @@ public class ItemBuyButton : MonoBehaviour {
 	
     /// <summary>
     /// CheckSelect runs first for every tap. An unlocked car needs two taps: the first selects its
-    /// index, the second applies it. A locked car is only selected, while a locked paint or wheel
-    /// shows the buy button with its coin price and an ad path.
+    /// index, the second applies it. A locked car is only selected, closing a buy button left open
+    /// for another item, while a locked paint or wheel shows the buy button with its coin price and
+    /// an ad path.
     /// </summary>
     public void OnClick (bool isSound = true) {
         datalist.CheckSelect (this);
@@ -50,6 +51,7 @@ public class ItemBuyButton : MonoBehaviour {
                 if (datalist.NowItemIndex != nowIndex) {
                     datalist.NowItemIndex = nowIndex;
                 }
+                buyUnlcokButton.HideButton();
             } else {
                 buyUnlcokButton.SetMoneyButton(data.money.ToString(), BuyYes, WatchBuyOk);
             }

@@ -69,6 +69,9 @@ public class ShopTests : ScreenTest
     {
         Host.Load("Shop");
         var cars = Get<ItemListCtrl>("CarList");
+        Host.Tap("PaintList/ItemListInfo_[1]");
+        Host.Tap("CarList/ItemListInfo_[4]");
+        Assert.False(Shown("BuyButton"));
         Host.Tap("CarList/ItemListInfo_[2]");
         Assert.Equal(2, cars.NowItemIndex);
         Assert.False(Item("CarList", 0).SelectImage.enabled);
