@@ -13,8 +13,7 @@ public class FirstPurchaseCheckButton : MonoBehaviour
     /// </summary>
     public bool CheckButtonState()
     {
-        bool active = false;
-        active = FirstPurchaseSingleton.instance.CheckButtonState();
+        bool active = FirstPurchaseSingleton.instance.CheckButtonState();
         this.gameObject.SetActive(active);
         return active;
     }

@@ -102,7 +102,7 @@ public class Garage : SDKComponent {
         List<string> carNames = GDEDataExtensions.GetKeysList<GameDataEditor.GDECarData> ();
         for (int i = 0; i < carNames.Count; i++) {
             GameDataEditor.GDECarData thisCar;
-            GameDataEditor.DictionaryExtensions.TryGetCustom<string, object, GameDataEditor.GDECarData> (GameDataEditor.GDEDataManager.DataDictionary, carNames [i], out thisCar);
+            carNames [i].TryGetCustom (out thisCar);
             // In third mode, unless isShowAllOnBusMode is set, only school buses are listed, so
             // nowCar indexes this filtered list rather than the full data table.
             if (ModeInfo.GetSington ().IsInThirdMode&&!isShowAllOnBusMode) {
@@ -173,43 +173,43 @@ public class Garage : SDKComponent {
         // The tip appears only when no widget is on the stack. The PlayerPrefs counter records how
         // many times it has been shown.
         if (WidgetManager.Instance.nowStackSize==0) {
-            GameObject widget = (GameObject)Instantiate (Resources.Load ("Garege_CarTip1"));
+            Instantiate (Resources.Load ("Garege_CarTip1"));
             PlayerPrefs.SetInt ("GuardTip", PlayerPrefs.GetInt ("GuardTip", 0) + 1);
         }
     }
     [ContextMenu ("Garege_CarTip2")]
     public void ShowGarege_CarTip2 () {
-        GameObject go = (GameObject)Instantiate (Resources.Load ("Garege_CarTip2"));
+        Instantiate (Resources.Load ("Garege_CarTip2"));
     }
     [ContextMenu ("Garege_CarTip3")]
     public void ShowGarege_CarTip3 () {
-        GameObject go = (GameObject)Instantiate (Resources.Load ("Garege_CarTip3"));
+        Instantiate (Resources.Load ("Garege_CarTip3"));
     }
 
     [ContextMenu ("Garege_PaintTip1")]
     public void ShowGarege_PaintTip1 () {
         if (WidgetManager.Instance.nowStackSize == 0) {
-            GameObject widget = (GameObject)Instantiate (Resources.Load ("Garege_PaintTip1"));
+            Instantiate (Resources.Load ("Garege_PaintTip1"));
             PlayerPrefs.SetInt ("GuardPaintTip", PlayerPrefs.GetInt ("GuardPaintTip", 0) + 1);
         }
     }
     [ContextMenu ("Garege_PaintTip2")]
     public void ShowGarege_PaintTip2 () {
-        GameObject go = (GameObject)Instantiate (Resources.Load ("Garege_PaintTip2"));
+        Instantiate (Resources.Load ("Garege_PaintTip2"));
     }
     [ContextMenu ("Garege_PaintTip3")]
     public void ShowGarege_PaintTip3 () {
-        GameObject go = (GameObject)Instantiate (Resources.Load ("Garege_PaintTip3"));
+        Instantiate (Resources.Load ("Garege_PaintTip3"));
     }
     [ContextMenu ("Garege_PaintTip4")]
     public void ShowGarege_PaintTip4 () {
-        GameObject go = (GameObject)Instantiate (Resources.Load ("Garege_PaintTip4"));
+        Instantiate (Resources.Load ("Garege_PaintTip4"));
     }
 
     [ContextMenu ("ShowGarageTip1")]
     public void ShowGarageTip1 () {
         if (WidgetManager.Instance.nowStackSize == 0) {
-            GameObject widget = (GameObject)Instantiate (Resources.Load ("Garege_Tip1"));
+            Instantiate (Resources.Load ("Garege_Tip1"));
             PlayerPrefs.SetInt ("ShowGarageTip1", PlayerPrefs.GetInt ("ShowGarageTip1", 0) + 1);
         }
     }

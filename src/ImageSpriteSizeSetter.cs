@@ -99,9 +99,8 @@ public class ImageSpriteSizeSetter : MonoBehaviour {
             }
             else if (!setNativeSize)
             {
-                Rect rect = view.rectTransform.rect;
-                Vector2 size = rect.size;
-                if((int)size.x != (int)targetSize.x || (int)view.rectTransform.rect.size.y != (int)targetSize.y)
+                Vector2 size = view.rectTransform.rect.size;
+                if((int)size.x != (int)targetSize.x || (int)size.y != (int)targetSize.y)
                 {
                     CaculateSize();
                 }
