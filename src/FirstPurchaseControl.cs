@@ -34,13 +34,13 @@ public class FirstPurchaseControl : MonoBehaviour
         leftButton.onClick.RemoveListener(OnLeft);
         rightButton.onClick.RemoveListener(OnRight);
     }
-    public void FistPurchase(FirstPurchaseItem evt)
+    public void FistPurchase(FirstPurchaseItem itemButton)
     {
-        AnalyticsEvent.LogItemSuccessEvent(analyticsKeyWord + " -> " + evt.item.purchaseId + " promotion: " + evt.sellPromotionInfoItem.purchaseId + " - purchased");
-        GDEUnLockItemData item = evt.item;
+        AnalyticsEvent.LogItemSuccessEvent(analyticsKeyWord + " -> " + itemButton.item.purchaseId + " promotion: " + itemButton.sellPromotionInfoItem.purchaseId + " - purchased");
+        GDEUnLockItemData item = itemButton.item;
         // Grants the reward before the animation so the balance is up to date when it plays.
         RewardItem(this, item, this.analyticsKeyWord);
-        evt.ShowItemAniamtor();
+        itemButton.ShowItemAniamtor();
     }
 
     public void OnLeft()
@@ -80,7 +80,7 @@ public class FirstPurchaseControl : MonoBehaviour
             // Uses the live garage cars when a garage exists so the unlock shows at once,
             // otherwise the stored data list.
             Garage g = Garage.single;
-            var list = null as System.Collections.Generic.List<GameDataEditor.GDECarData>;
+            System.Collections.Generic.List<GDECarData> list;
             if (g != null)
             {
                 list = g.cars;

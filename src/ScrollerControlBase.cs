@@ -162,13 +162,13 @@ public class ScrollerControlBase<DataType, ItemType> : MonoBehaviour, IEnhancedS
             Debug.LogError(this.gameObject.name + " -> Error Data Index " +dataIndex +  " Data Count " + targetList.Count + " -> " + Time.time, gameObject);
             return null;
         }
-        DataType _data = this.targetList[dataIndex];
+        DataType data = this.targetList[dataIndex];
         // Matches by Key, so the first visible copy of the item is returned, or null if none is
         // visible.
         for (int i = 0; i < this.scroller.activeCellViews.Count; i++)
         {
             var cellView = this.scroller.activeCellViews[i] as ItemType;
-            if (cellView._data.Key == _data.Key)
+            if (cellView._data.Key == data.Key)
             {
                 return cellView;
             }
@@ -187,8 +187,8 @@ public class ScrollerControlBase<DataType, ItemType> : MonoBehaviour, IEnhancedS
             Debug.LogError(this.gameObject.name + " _inited " + _inited + "-> Error Data Index " + dataIndex + " Data Count " + targetList.Count + " -> " + Time.time, gameObject);
             return;
         }
-        DataType _data = this.targetList[dataIndex];
-        ToggleSelect(_data.Key);
+        DataType data = this.targetList[dataIndex];
+        ToggleSelect(data.Key);
     }
 
     /// <summary>

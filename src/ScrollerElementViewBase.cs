@@ -57,16 +57,16 @@ public class ScrollerElementViewBase<DataType> : EnhancedScrollerCellView
     public void OnClick_Jump()
     {
         // Moves the tapped cell to the centre slot by scrolling centerNumber cells before it.
-        int _targetIndex = dataIndex - parentEnhancedScroller.centerNumber;
-        if (_targetIndex < 0)
+        int targetIndex = dataIndex - parentEnhancedScroller.centerNumber;
+        if (targetIndex < 0)
         {
             // Near the start the target wraps around by the whole cell count, using the repeated
             // copies.
-            _targetIndex = dataIndex - parentEnhancedScroller.centerNumber + parentEnhancedScroller.NumberOfCells;
+            targetIndex = dataIndex - parentEnhancedScroller.centerNumber + parentEnhancedScroller.NumberOfCells;
         }
         // Stored so the callback reports the item that was tapped once the tween ends.
         _number = this.number;
-        parentEnhancedScroller.JumpToDataIndex(_targetIndex, 0, 0, true, EnhancedScroller.TweenType.linear, 0.2f, JumpOver);
+        parentEnhancedScroller.JumpToDataIndex(targetIndex, 0, 0, true, EnhancedScroller.TweenType.linear, 0.2f, JumpOver);
     }
 
     public void JumpOver()

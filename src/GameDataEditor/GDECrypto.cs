@@ -5,7 +5,7 @@ using System.Security.Cryptography;
 using UnityEngine;
 namespace GameDataEditor
 {
-	[System.SerializableAttribute]
+	[System.Serializable]
 	public class GDECrypto
 	{
 		public const int KEY_LENGTH = 256;
@@ -24,24 +24,24 @@ namespace GameDataEditor
 			{
 				Rfc2898DeriveBytes rfc2898DeriveBytes = new Rfc2898DeriveBytes(this.Pass, this.Salt);
 				// 32 bytes is 256 bits, matching KEY_LENGTH, which counts bits rather than bytes.
-				byte[] bytes = rfc2898DeriveBytes.GetBytes(32);
+				byte[] keyBytes = rfc2898DeriveBytes.GetBytes(32);
 				// Padding makes the plaintext shorter than the ciphertext, so a buffer of
 				// ciphertext length always fits it. One Read may return a single block, so
 				// reads repeat until the stream ends and the total count trims the buffer.
-				byte[] array = new byte[cipherTextBytes.Length];
+				byte[] plainTextBytes = new byte[cipherTextBytes.Length];
 				using (RijndaelManaged rijndaelManaged = new RijndaelManaged())
 				{
 					rijndaelManaged.Mode = CipherMode.CBC;
-					using (ICryptoTransform cryptoTransform = rijndaelManaged.CreateDecryptor(bytes, this.IV))
+					using (ICryptoTransform cryptoTransform = rijndaelManaged.CreateDecryptor(keyBytes, this.IV))
 					{
 						using (MemoryStream memoryStream = new MemoryStream(cipherTextBytes))
 						{
 							using (CryptoStream cryptoStream = new CryptoStream(memoryStream, cryptoTransform, CryptoStreamMode.Read))
 							{
 								int count = 0, read;
-								while ((read = cryptoStream.Read(array, count, array.Length - count)) > 0)
+								while ((read = cryptoStream.Read(plainTextBytes, count, plainTextBytes.Length - count)) > 0)
 									count += read;
-								text = Encoding.UTF8.GetString(array, 0, count);
+								text = Encoding.UTF8.GetString(plainTextBytes, 0, count);
 							}
 						}
 					}
