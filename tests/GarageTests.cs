@@ -4,24 +4,23 @@ using GameDataEditor;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
-using S = UITween_OldVersion.UITween.State;
-using M = ModeInfo.GameMode;
+using State = UITween_OldVersion.UITween.State;
+using Mode = ModeInfo.GameMode;
 
 public class GarageTests : ScreenTest
 {
     static readonly string[] TipCalls = { "ShowGarege_CarTip1", "ShowGarege_PaintTip1", "ShowGarageTip1", "ShowGarege_PaintTip2" };
-    static Garage G { get { return Garage.single; } }
-    static GDEUserDataData U { get { return Main.Sington().GetUserData(); } }
+    static GDEUserDataData User { get { return Main.Sington().GetUserData(); } }
     static GDECarData Car(string k) { return GDEDataExtensions.TryGetCustom<GDECarData>(k); }
     static GDEItemData Item(string k) { return GDEDataExtensions.TryGetCustom<GDEItemData>(k); }
-    static S St(string n) { return Get<UITween_OldVersion.UITween>(n).state; }
+    static State TweenState(string n) { return Get<UITween_OldVersion.UITween>(n).state; }
     static float Fill(string n) { return Get<Image>(n).fillAmount; }
-    static string Model { get { return G.carShows.Single(s => s.activeSelf).name; } }
+    static string Model { get { return Garage.single.carShows.Single(s => s.activeSelf).name; } }
     static string[] Roots { get { return new[] { "AvailableUnlock", "UnavailableUnlock", "UnlockMode" }.Where(Shown).ToArray(); } }
     static string[] Chosen { get { return new[] { "VehicleTab", "PaintTab", "WheelTab", "UpgradeTab" }.Where(t => Shown(t + "/Chosen")).ToArray(); } }
     static int Counts { get { return PlayerPrefs.GetInt("GuardTip") + PlayerPrefs.GetInt("GuardPaintTip") * 10 + PlayerPrefs.GetInt("ShowGarageTip1") * 100; } }
 
-    static void Open(M mode = M.normal)
+    static void Open(Mode mode = Mode.normal)
     {
         ModeInfo.GetSington().mode = mode;
         Host.Load("Garage");
@@ -37,13 +36,13 @@ public class GarageTests : ScreenTest
     static void Tips() { foreach (var m in TipCalls) Find("Garage").SendMessage(m); }
 
     [Fact]
-    public void G1_OpenListsModeCarsAndSelectsSavedCar()
+    public void OpenListsModeCarsAndSelectsSavedCar()
     {
-        U.thirdModeCar = "car5";
+        User.thirdModeCar = "car5";
         Car("car5").nowpaint = Item("car5_Paint3");
-        ModeInfo.GetSington().mode = M.third;
+        ModeInfo.GetSington().mode = Mode.third;
         Host.Load("Garage");
-        Assert.Equal("car3 car4 car5 car6", string.Join(" ", G.cars.Select(c => c.Key)));
+        Assert.Equal("car3 car4 car5 car6", string.Join(" ", Garage.single.cars.Select(c => c.Key)));
         Assert.Equal(4, Find("BusSpace").transform.childCount);
         Assert.Equal("ShowBus/car5(Clone)", Model);
         Assert.Equal(new[] { "VehicleTab" }, Chosen);
@@ -55,11 +54,11 @@ public class GarageTests : ScreenTest
     }
 
     [Fact]
-    public void G2_TappedCarRedrawsPage()
+    public void TappedCarRedrawsPage()
     {
         Open();
         Tap("Cars/Cell_7_1");
-        Assert.Equal(0, G.nowCar);
+        Assert.Equal(0, Garage.single.nowCar);
         EngineLoop.Run(0.25f);
         Assert.Equal("ShowBus/car2(Clone)", Model);
         Assert.Equal(44 / 70f, Fill("Speed/Present"), 3);
@@ -74,68 +73,68 @@ public class GarageTests : ScreenTest
         Tap("Cars/Cell_5_5", 0.25f);
         Tap("Cars/Cell_3_3", 0.25f);
         Tap("Cars/Cell_1_1", 0.25f);
-        Assert.Equal("Cell_1_1", G.CarControl.scroller.activeCellViews[2].name);
+        Assert.Equal("Cell_1_1", Garage.single.CarControl.scroller.activeCellViews[2].name);
         Assert.Equal("ShowBus/car2(Clone)", Model);
     }
 
     [Fact]
-    public void G3_LockedCarShowsItsUnlockPanel()
+    public void LockedCarShowsItsUnlockPanel()
     {
-        U.normalModeCar = "car4";
+        User.normalModeCar = "car4";
         Open();
         Assert.Equal(new[] { "AvailableUnlock" }, Roots);
         Assert.True(Shown("UnlockCoin") && Shown("UnlockWatchAd"));
         Assert.False(Shown("UnlockDollar"));
         Assert.Equal("800", Get<Text>("UnlockPrice").text);
-        Assert.Equal(S.Target, St("OilPanel"));
-        Assert.Equal(S.Target, St("CarLock"));
+        Assert.Equal(State.Target, TweenState("OilPanel"));
+        Assert.Equal(State.Target, TweenState("CarLock"));
         Tap("Cars/Cell_8_2", 0.25f);
-        Assert.Equal(S.Shown, St("OilPanel"));
-        Assert.Equal(S.Hidden, St("CarLock"));
+        Assert.Equal(State.Shown, TweenState("OilPanel"));
+        Assert.Equal(State.Hidden, TweenState("CarLock"));
     }
 
     [Theory]
-    [InlineData(M.normal, false, "car2", "UnlockMode", "")]
-    [InlineData(M.normal, false, "car4", "AvailableUnlock", "")]
-    [InlineData(M.normal, true, "car2", "UnavailableUnlock", "City Bus Mode")]
-    [InlineData(M.normal, true, "car4", "AvailableUnlock", "School Bus Mode")]
-    [InlineData(M.free, false, "car2", "UnlockMode", "City Bus Mode")]
-    [InlineData(M.free, false, "car4", "UnavailableUnlock", "School Bus Mode")]
-    [InlineData(M.free, true, "car2", "UnavailableUnlock", "City Bus Mode")]
-    [InlineData(M.third, false, "car4", "UnavailableUnlock", "School Bus Mode")]
-    public void OneUnlockRootByModeThirdUnlockAndSchoolBus(M mode, bool thirdOpen, string car, string root, string name)
+    [InlineData(Mode.normal, false, "car2", "UnlockMode", "")]
+    [InlineData(Mode.normal, false, "car4", "AvailableUnlock", "")]
+    [InlineData(Mode.normal, true, "car2", "UnavailableUnlock", "City Bus Mode")]
+    [InlineData(Mode.normal, true, "car4", "AvailableUnlock", "School Bus Mode")]
+    [InlineData(Mode.free, false, "car2", "UnlockMode", "City Bus Mode")]
+    [InlineData(Mode.free, false, "car4", "UnavailableUnlock", "School Bus Mode")]
+    [InlineData(Mode.free, true, "car2", "UnavailableUnlock", "City Bus Mode")]
+    [InlineData(Mode.third, false, "car4", "UnavailableUnlock", "School Bus Mode")]
+    public void OneUnlockRootByModeThirdUnlockAndSchoolBus(Mode mode, bool thirdOpen, string car, string root, string name)
     {
         GDEDataManager.SetBool("UserData_ThirdModeIsUlock", thirdOpen);
-        var u = U;
-        u.normalModeCar = u.freeRunModeCar = u.thirdModeCar = car;
+        var user = User;
+        user.normalModeCar = user.freeRunModeCar = user.thirdModeCar = car;
         Open(mode);
         Assert.Equal(new[] { root }, Roots);
         Assert.Equal(name, Get<Text>("ModeName").text);
-        Assert.Equal(name == "" ? "" : name[0] == 'S' ? G.schoolBusModeTip : G.busModeTip, Get<Text>("ModeTip").text);
+        Assert.Equal(name == "" ? "" : name[0] == 'S' ? Garage.single.schoolBusModeTip : Garage.single.busModeTip, Get<Text>("ModeTip").text);
     }
 
     [Fact]
-    public void G4_UnlockCarWithCoins()
+    public void UnlockCarWithCoins()
     {
-        U.normalModeCar = "car4";
+        User.normalModeCar = "car4";
         Open();
         Tap("UnlockCoin");
-        Assert.Equal(200, U.money);
+        Assert.Equal(200, User.money);
         Assert.True(Car("car4").isunlock);
         Assert.Contains("Sound: Buy", Log);
         Assert.False(Shown("Cars/Cell_9_3/Lock"));
-        Assert.Equal(S.Hidden, St("CarLock"));
-        Assert.Equal(S.Shown, St("OilPanel"));
+        Assert.Equal(State.Hidden, TweenState("CarLock"));
+        Assert.Equal(State.Shown, TweenState("OilPanel"));
     }
 
     [Fact]
     public void UnlockShortOfCoinsOffersShopAdUnlocksBillingOnlyWhenPaid()
     {
-        U.normalModeCar = "car4";
-        U.money = 100;
+        User.normalModeCar = "car4";
+        User.money = 100;
         Open();
         Tap("UnlockCoin");
-        Assert.Equal(100, U.money);
+        Assert.Equal(100, User.money);
         Assert.False(Car("car4").isunlock);
         Assert.StartsWith("Not enough coins!", Get<Text>("InfoMessage").text);
         Tap("Yes");
@@ -153,33 +152,33 @@ public class GarageTests : ScreenTest
     }
 
     [Fact]
-    public void G5_UpgradeToMaxHidesUpgrade()
+    public void UpgradeToMaxHidesUpgrade()
     {
         Open();
-        Assert.Equal(S.Shown, St("UpgradeButton"));
+        Assert.Equal(State.Shown, TweenState("UpgradeButton"));
         Tap("UpgradeCoin", 0.4f);
         Assert.Equal(5, Car("car1").nowLevel);
-        Assert.Equal(800, U.money);
+        Assert.Equal(800, User.money);
         Assert.Equal(1f, Fill("Level/Present"));
         Assert.Equal(50 / 70f, Fill("Speed/Present"), 3);
         Assert.Contains("Sound: upgrade", Log);
-        Assert.Equal(S.Hidden, St("UpgradeButton"));
-        Assert.Equal(S.Hidden, St("UIUpdate"));
+        Assert.Equal(State.Hidden, TweenState("UpgradeButton"));
+        Assert.Equal(State.Hidden, TweenState("UIUpdate"));
     }
 
     [Fact]
-    public void G6_PaintTabPreviewAndUnlockWithCoins()
+    public void PaintTabPreviewAndUnlockWithCoins()
     {
         Open();
         Tap("PaintTab", 0.4f);
-        Assert.Equal(S.Shown, St("PaintBanner"));
+        Assert.Equal(State.Shown, TweenState("PaintBanner"));
         Assert.True(Shown("Paints/Cell_7_2"));
         Tap("Paints/Cell_6_1");
         Assert.Equal("car1_Paint2", Car("car1").nowpaint.Key);
         Assert.Contains("Sound: Paint", Log);
         Assert.Equal("100", Get<Text>("OfferPrice").text);
         Tap("OfferCoin");
-        Assert.Equal(900, U.money);
+        Assert.Equal(900, User.money);
         Assert.True(Item("car1_Paint2").isunlock);
         Assert.False(Shown("UnlockOffer") || Shown("Paints/Cell_6_1/Lock"));
         Tap("Paints/Cell_7_2");
@@ -188,11 +187,11 @@ public class GarageTests : ScreenTest
     }
 
     [Fact]
-    public void G7_WheelTabPreviewAndUnlockWithAd()
+    public void WheelTabPreviewAndUnlockWithAd()
     {
         Open();
         Tap("WheelTab", 0.4f);
-        Assert.Equal(S.Shown, St("WheelBanner"));
+        Assert.Equal(State.Shown, TweenState("WheelBanner"));
         Assert.True(Shown("Wheels/Cell_7_2"));
         Tap("Wheels/Cell_6_1");
         Assert.Equal("car1_Wheel2", Car("car1").nowwheel.Key);
@@ -223,7 +222,7 @@ public class GarageTests : ScreenTest
     }
 
     [Fact]
-    public void G8_UpgradeAndVehicleTabsSwitchAndCloseOffer()
+    public void UpgradeAndVehicleTabsSwitchAndCloseOffer()
     {
         Open();
         Tap("PaintTab", 0.4f);
@@ -231,31 +230,31 @@ public class GarageTests : ScreenTest
         Assert.True(Shown("UnlockOffer"));
         Tap("UpgradeTab", 0.4f);
         Assert.False(Shown("UnlockOffer"));
-        Assert.Equal(S.Shown, St("UpgardeBanner"));
-        Assert.Equal(S.Hidden, St("PaintBanner"));
-        Assert.Equal(S.Hidden, St("OilPanel"));
+        Assert.Equal(State.Shown, TweenState("UpgardeBanner"));
+        Assert.Equal(State.Hidden, TweenState("PaintBanner"));
+        Assert.Equal(State.Hidden, TweenState("OilPanel"));
         Assert.Equal(new[] { "UpgradeTab" }, Chosen);
         Assert.False(Get<Image>("ShuLine").enabled);
         Tap("Paints/Cell_6_1");
         Tap("VehicleTab", 0.4f);
         Assert.False(Shown("UnlockOffer"));
-        Assert.Equal(S.Shown, St("BuyCarBanner"));
-        Assert.Equal(S.Hidden, St("UpgardeBanner"));
-        Assert.Equal(S.Shown, St("OilPanel"));
+        Assert.Equal(State.Shown, TweenState("BuyCarBanner"));
+        Assert.Equal(State.Hidden, TweenState("UpgardeBanner"));
+        Assert.Equal(State.Shown, TweenState("OilPanel"));
         Assert.Equal(new[] { "VehicleTab" }, Chosen);
         Assert.True(Get<Image>("ShuLine").enabled);
     }
 
     [Fact]
-    public void G9_ClaimTipForThreeSecondsRestartedByClick()
+    public void ClaimTipForThreeSecondsRestartedByClick()
     {
         Open();
         Tap("Claim", 0.4f);
         Assert.True(Shown("ClaimTips"));
         Assert.False(Shown("Claim"));
-        Assert.Equal(S.Shown, St("sprite"));
+        Assert.Equal(State.Shown, TweenState("sprite"));
         EngineLoop.Run(2);
-        G.claimButton.onClick.Invoke();
+        Garage.single.claimButton.onClick.Invoke();
         EngineLoop.Run(2);
         Assert.True(Shown("ClaimTips"));
         EngineLoop.Run(1.1f);
@@ -268,30 +267,30 @@ public class GarageTests : ScreenTest
     }
 
     [Fact]
-    public void G10_PlaySavesCarThenLevelPanelOrFreeRide()
+    public void PlaySavesCarThenLevelPanelOrFreeRide()
     {
         Open();
         Tap("Cars/Cell_8_2", 0.25f);
         Tap("Play");
-        Assert.Equal("car3", U.nowcar);
-        Assert.Equal("car3", U.normalModeCar);
+        Assert.Equal("car3", User.nowcar);
+        Assert.Equal("car3", User.normalModeCar);
         Assert.True(Shown("LevelPanel"));
         Tap("LevelSelect/Back", 0.4f);
         Assert.False(Shown("LevelSelect"));
         Tap("Play");
         Assert.True(Shown("LevelSelect"));
-        Open(M.free);
+        Open(Mode.free);
         Assert.Equal("ShowBus/car1(Clone)", Model);
         Tap("Cars/Cell_6_0", 0.25f);
         Tap("Play");
-        Assert.Equal("car1", U.nowcar);
-        Assert.Equal("car1", U.freeRunModeCar);
-        Assert.Equal("car3", U.normalModeCar);
+        Assert.Equal("car1", User.nowcar);
+        Assert.Equal("car1", User.freeRunModeCar);
+        Assert.Equal("car3", User.normalModeCar);
         Assert.Matches("Scene loaded: Loading\\s+Scene loaded: ingame", Log);
     }
 
     [Fact]
-    public void G11_DailyBonusTwoSecondsAfterFirstEntry()
+    public void DailyBonusTwoSecondsAfterFirstEntry()
     {
         Host.Load("Garage");
         EngineLoop.Run(0.5f);
@@ -306,7 +305,7 @@ public class GarageTests : ScreenTest
     }
 
     [Fact]
-    public void G12_TipsShowAndCount()
+    public void TipsShowAndCount()
     {
         Open();
         Tips();
@@ -328,14 +327,14 @@ public class GarageTests : ScreenTest
     }
 
     [Fact]
-    public void G13_PurchaseRewardRefreshesListAndPage()
+    public void PurchaseRewardRefreshesListAndPage()
     {
-        U.freeRunModeCar = "car2";
-        Open(M.free);
+        User.freeRunModeCar = "car2";
+        Open(Mode.free);
         Assert.True(Shown("Cars/Cell_7_1/Lock"));
-        FirstPurchaseControl.RewardItem(G, GDEDataExtensions.TryGetCustom<GDEUnLockItemData>("carUnlock2"));
+        FirstPurchaseControl.RewardItem(Garage.single, GDEDataExtensions.TryGetCustom<GDEUnLockItemData>("carUnlock2"));
         Assert.False(Shown("Cars/Cell_7_1/Lock"));
-        Assert.Equal(S.Hidden, St("CarLock"));
-        Assert.Equal(S.Shown, St("OilPanel"));
+        Assert.Equal(State.Hidden, TweenState("CarLock"));
+        Assert.Equal(State.Shown, TweenState("OilPanel"));
     }
 }
