@@ -46,8 +46,6 @@ public class LevelSelect : GameWindowInterface
 		var allKeys = GDEDataExtensions.GetKeysList(tableName);
 		foreach (var key in allKeys)
 		{
-			GameDataEditor.GDELevelDataData data;
-			key.TryGetCustom(out data);
 			// Third mode keeps the keys without containKeys; the other mode keeps only the keys
 			// containing it.
 			if (!key.Contains(containKeys) && ModeInfo.GetSington().IsInThirdMode
